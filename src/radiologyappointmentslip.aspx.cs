@@ -74,7 +74,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
 
             
-            string physicalPath = Server.MapPath("~") +  "\\html\\";
+            string physicalPath = Server.MapPath("~") +  "/html/";
             FileInfo fi = new FileInfo(physicalPath + "RadiologyAppointmentSlip.html");
             StreamReader reader = fi.OpenText();
             htmlContent = Server.HtmlDecode(reader.ReadToEnd());

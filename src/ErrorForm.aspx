@@ -1,0 +1,6 @@
+<%@ Page Language="C#" %>
+<!DOCTYPE html>
+<html>
+<head><title>Error</title></head>
+<body><%: Request["Message"] %></body>
+</html>
