@@ -80,30 +80,30 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             htmlContent = Server.HtmlDecode(reader.ReadToEnd());
             reader.Close();
             htmlContent = htmlContent.Replace("[ModName]", "Radiology ");
-            htmlContent = htmlContent.Replace("[PatientID]", (ds.AsEnumerable().ElementAtOrDefault(0)["Patient Id"]+"") );
-            htmlContent = htmlContent.Replace("[PatientName]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Patient Name"]));
+            htmlContent = htmlContent.Replace("[PatientID]", Server.HtmlEncode(ds.AsEnumerable().ElementAtOrDefault(0)["Patient Id"]+"") );
+            htmlContent = htmlContent.Replace("[PatientName]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Patient Name"])));
             htmlContent = htmlContent.Replace("[CurDate]", System.DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
             htmlContent = htmlContent.Replace("[CurTime]", System.DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
             htmlContent = htmlContent.Replace("[AppointmentDate]", new GenFunction().GetDateString(Convert.ToDateTime(ds.AsEnumerable().ElementAtOrDefault(0)["BOOK_DATE"]), "dd/MM/yyyy"));
             if (!dto.CentralHospital)
             {
-                htmlContent = htmlContent.Replace("[HospitalName]", Strings.StrConv(dto.HospitalName, VbStrConv.ProperCase, 0));
+                htmlContent = htmlContent.Replace("[HospitalName]", Server.HtmlEncode(Strings.StrConv(dto.HospitalName, VbStrConv.ProperCase, 0)));
 
                 string Address = "";
                 if (dto.HospitalAddress1.Trim().Length > 0)
                     Address = dto.HospitalAddress1.Trim();
 
-                htmlContent = htmlContent.Replace("[HospitalAddress1]", Strings.StrConv(Address, VbStrConv.ProperCase, 0));
+                htmlContent = htmlContent.Replace("[HospitalAddress1]", Server.HtmlEncode(Strings.StrConv(Address, VbStrConv.ProperCase, 0)));
                 if (dto.HospitalAddress2.Trim().Length > 0)
-                    htmlContent = htmlContent.Replace("[HospitalAddress2]", Strings.StrConv((dto.HospitalAddress2.Trim()), VbStrConv.ProperCase, 0));
+                    htmlContent = htmlContent.Replace("[HospitalAddress2]", Server.HtmlEncode(Strings.StrConv((dto.HospitalAddress2.Trim()), VbStrConv.ProperCase, 0)));
                 else
                     htmlContent = htmlContent.Replace("[HospitalAddress2]", "");
                 if (dto.HospitalAddress3.Trim().Length > 0)
-                    htmlContent = htmlContent.Replace("[HospitalAddress3]", Strings.StrConv((dto.HospitalAddress3.Trim()), VbStrConv.ProperCase, 0));
+                    htmlContent = htmlContent.Replace("[HospitalAddress3]", Server.HtmlEncode(Strings.StrConv((dto.HospitalAddress3.Trim()), VbStrConv.ProperCase, 0)));
                 else
                     htmlContent = htmlContent.Replace("[HospitalAddress3]", "");
                 if (dto.HospitalAddress4.Trim().Length > 0)
-                    htmlContent = htmlContent.Replace("[HospitalAddress4]", Strings.StrConv((dto.HospitalAddress4.Trim()), VbStrConv.ProperCase, 0));
+                    htmlContent = htmlContent.Replace("[HospitalAddress4]", Server.HtmlEncode(Strings.StrConv((dto.HospitalAddress4.Trim()), VbStrConv.ProperCase, 0)));
                 else
                     htmlContent = htmlContent.Replace("[HospitalAddress4]", "");
             }
@@ -116,23 +116,23 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
                 {
                     if (dt.Rows.Count > 0)
                     {
-                        htmlContent = htmlContent.Replace("[HospitalName]", Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiHospitalName"]), VbStrConv.ProperCase, 0));
+                        htmlContent = htmlContent.Replace("[HospitalName]", Server.HtmlEncode(Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiHospitalName"]), VbStrConv.ProperCase, 0)));
                         string Address = "";
                         if (Information.IsDBNull(dt.Rows[0]["MultiAddress1"]) == false)
                         {
                             Address = Convert.ToString(dt.Rows[0]["MultiAddress1"]);
                         }
-                        htmlContent = htmlContent.Replace("[HospitalAddress1]", Strings.StrConv(Address, VbStrConv.ProperCase, 0));
+                        htmlContent = htmlContent.Replace("[HospitalAddress1]", Server.HtmlEncode(Strings.StrConv(Address, VbStrConv.ProperCase, 0)));
                         if (Information.IsDBNull(dt.Rows[0]["MultiAddress2"]) == false)
-                            htmlContent = htmlContent.Replace("[HospitalAddress2]", Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress2"]), VbStrConv.ProperCase, 0));
+                            htmlContent = htmlContent.Replace("[HospitalAddress2]", Server.HtmlEncode(Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress2"]), VbStrConv.ProperCase, 0)));
                         else
                             htmlContent = htmlContent.Replace("[HospitalAddress2]", "");
                         if (Information.IsDBNull(dt.Rows[0]["MultiAddress3"]) == false)
-                            htmlContent = htmlContent.Replace("[HospitalAddress3]", Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress3"]), VbStrConv.ProperCase, 0));
+                            htmlContent = htmlContent.Replace("[HospitalAddress3]", Server.HtmlEncode(Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress3"]), VbStrConv.ProperCase, 0)));
                         else
                             htmlContent = htmlContent.Replace("[HospitalAddress3]", "");
                         if (Information.IsDBNull(dt.Rows[0]["MultiAddress4"]) == false)
-                            htmlContent = htmlContent.Replace("[HospitalAddress4]", Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress4"]), VbStrConv.ProperCase, 0));
+                            htmlContent = htmlContent.Replace("[HospitalAddress4]", Server.HtmlEncode(Strings.StrConv(Convert.ToString(dt.Rows[0]["MultiAddress4"]), VbStrConv.ProperCase, 0)));
                         else
                             htmlContent = htmlContent.Replace("[HospitalAddress4]", "");
 
@@ -147,27 +147,27 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
                 htmlContent = htmlContent.Replace("[SlotTime]", "");
 
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["Consult Doctor"]) == false)
-                htmlContent = htmlContent.Replace("[DoctorName]", ("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Consult Doctor"]));
+                htmlContent = htmlContent.Replace("[DoctorName]", Server.HtmlEncode("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Consult Doctor"]));
             else
                 htmlContent = htmlContent.Replace("[DoctorName]", "");
-            htmlContent = htmlContent.Replace("[EnterBy]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["User"]));
+            htmlContent = htmlContent.Replace("[EnterBy]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["User"])));
 
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["Mobile"]) == false)
-                htmlContent = htmlContent.Replace("[Mobile]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Mobile"]));
+                htmlContent = htmlContent.Replace("[Mobile]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Mobile"])));
             else
                 htmlContent = htmlContent.Replace("[Mobile]", "");
 
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["Procedure"]) == false)
-                htmlContent = htmlContent.Replace("[Procedure]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Procedure"]));
+                htmlContent = htmlContent.Replace("[Procedure]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Procedure"])));
             else
                 htmlContent = htmlContent.Replace("[Procedure]", "");
 
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["Equipment"]) == false)
-                htmlContent = htmlContent.Replace("[Equipment]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Equipment"]));
+                htmlContent = htmlContent.Replace("[Equipment]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Equipment"])));
             else
                 htmlContent = htmlContent.Replace("[Equipment]", "");
 
-            htmlContent = htmlContent.Replace("[Token]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["RDN_TOKEN"]));
+            htmlContent = htmlContent.Replace("[Token]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["RDN_TOKEN"])));
             string ipNumber = "";
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["IP_NO"]))
             {
@@ -176,7 +176,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
             else
             {
-                htmlContent = htmlContent.Replace("[Ipnumbercolumn]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["IP_NO"]));
+                htmlContent = htmlContent.Replace("[Ipnumbercolumn]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["IP_NO"])));
                 htmlContent = htmlContent.Replace("[IpNumber]", "IP Number");
                 ipNumber = Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["IP_NO"]);
             }
@@ -189,7 +189,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
             else
             {
-                htmlContent = htmlContent.Replace("[RefHospital]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Reference Hospital"]));
+                htmlContent = htmlContent.Replace("[RefHospital]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Reference Hospital"])));
                 htmlContent = htmlContent.Replace("[Ref. Hospital]", "Ref. Hospital");
             }
             
@@ -202,7 +202,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             else
             {
                 
-                htmlContent = htmlContent.Replace("[RefDoctor]", Convert.ToString("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Reference Doctor"]));
+                htmlContent = htmlContent.Replace("[RefDoctor]", Server.HtmlEncode(Convert.ToString("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Reference Doctor"])));
                 htmlContent = htmlContent.Replace("[Ref. Doctor]", "Ref. Doctor");
             }
 
@@ -258,7 +258,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["REMARKS"]))
                 htmlContent = htmlContent.Replace("[Remarks]", "");
             else
-                htmlContent = htmlContent.Replace("[Remarks]", Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["REMARKS"]));
+                htmlContent = htmlContent.Replace("[Remarks]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["REMARKS"])));
 
             if (Information.IsDBNull(ds.AsEnumerable().ElementAtOrDefault(0)["PDN_RATE"]))
                 htmlContent = htmlContent.Replace("[ProcedureCost]", "");
@@ -277,7 +277,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             if (bedno != "")
             {
                 htmlContent = htmlContent.Replace("[bedno]", "Bed Number");
-                htmlContent = htmlContent.Replace("[Bednocolumn]", bedno);
+                htmlContent = htmlContent.Replace("[Bednocolumn]", Server.HtmlEncode(bedno));
 
             }
             else
@@ -314,7 +314,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
                 {
                     sb.AppendLine("<tr>");
                     sb.AppendLine("<td class='TableData' style='width:5%;text-align:left;border-bottom:#F0EBEB 1px solid ;'>" + Convert.ToString(x) + "</td>");
-                    sb.AppendLine("<td class='TableData'style='white-space:normal;border-bottom: #F0EBEB 1px solid  ; font-weight: normal;' ><article>" + Strings.StrConv((dtquestion.Rows[i]["RCC_CHECKLIST"]).ToString(), VbStrConv.ProperCase, 0) + "</article></td>");
+                    sb.AppendLine("<td class='TableData'style='white-space:normal;border-bottom: #F0EBEB 1px solid  ; font-weight: normal;' ><article>" + Server.HtmlEncode(Strings.StrConv((dtquestion.Rows[i]["RCC_CHECKLIST"]).ToString(), VbStrConv.ProperCase, 0)) + "</article></td>");
                     sb.AppendLine("<td class='TableData' style='text-align: center;border-bottom: #F0EBEB 1px solid  ;' ><input type='text' style='    width: 4px;   height: 4px;'></td>");
                     sb.AppendLine("<td style='border-bottom:#F0EBEB 1px solid  ;'></td>");
                     sb.AppendLine("</tr>");

@@ -43,7 +43,8 @@ public class SlipTests
         Assert.Contains("<td>Ultrasound Abdomen</td>", html);
         Assert.Contains("<td>Philips HD11</td>", html);
         Assert.Contains("<td>T7</td>", html);
-        Assert.Matches(@"1</td>\s*<td[^>]*><article>Bring Previous Reports</article>[\s\S]*2</td>\s*<td[^>]*><article>Fasting For Six Hours</article>", html);
+        Assert.Contains("<td colspan=\"3\">Come early &amp; bring films &lt; 1 year old</td>", html);
+        Assert.Matches(@"1</td>\s*<td[^>]*><article>Bring Previous Reports &amp; Films</article>[\s\S]*2</td>\s*<td[^>]*><article>Fasting For Six Hours</article>", html);
         foreach (string label in new[] { "IP Number", "Bed Number", "Oral Charges", "IV Charges", "Total", "Ref. ", "[" })
             Assert.DoesNotContain(label, html);
     }

@@ -4,8 +4,8 @@ INSERT INTO RADIOLOGY_SETTING VALUES ('H1', 'N'), ('H2', 'Y');
 INSERT INTO PATIENT VALUES ('P100', 'Anita Menon', '9876543210'), ('P200', 'Ravi Kumar', '9123456780');
 INSERT INTO IN_PATIENT VALUES ('IP55', 'P200', 'B-12');
 INSERT INTO RADIOLOGY_PROCEDURE VALUES ('US1', 'Ultrasound Abdomen', 1000);
-INSERT INTO RADIOLOGY_CHECKLIST VALUES ('US1', 2, 'fasting for six hours'), ('US1', 1, 'BRING PREVIOUS REPORTS');
+INSERT INTO RADIOLOGY_CHECKLIST VALUES ('US1', 2, 'fasting for six hours'), ('US1', 1, 'BRING PREVIOUS REPORTS & FILMS');
 INSERT INTO RADIOLOGY_BOOKING VALUES
-  ('B1', 'P100', NULL, '2026-12-15 00:00:00', '2026-12-15 09:30:00', 'Suresh Nair', 'US1', 'Philips HD11', 'T7', NULL, NULL, 150, 200, 'Come early', 'reception'),
+  ('B1', 'P100', NULL, '2026-12-15 00:00:00', '2026-12-15 09:30:00', 'Suresh Nair', 'US1', 'Philips HD11', 'T7', NULL, NULL, 150, 200, 'Come early & bring films < 1 year old', 'reception'),
   ('B2', 'P200', 'IP55', '2026-12-16 00:00:00', '2026-12-16 11:15:00', 'Suresh Nair', 'US1', 'Philips HD11', 'T3', 'General Hospital', 'Thomas', 150.5, 200, NULL, 'ward'),
   ('B3', 'P100', NULL, NULL, NULL, 'Suresh Nair', 'US1', NULL, 'T9', NULL, NULL, NULL, NULL, NULL, 'reception');
