@@ -55,14 +55,14 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
         if (!IsPostBack)
         {
          CssdBLL CSSDBLL = new CssdBLL();
-            DataTable ds = new DataTable();
+            DataTable ds;
             string htmlContent = "";
 
             StringBuilder sb = new StringBuilder();
             double total=0;
             MultiHospitalBLL bl = new MultiHospitalBLL();
             HospitalBLL blhos = new HospitalBLL();
-            HospitalDto dto = new HospitalDto();
+            HospitalDto dto;
             Criteria cr = new Criteria();
             dto = blhos.Retrieve(cr).ElementAtOrDefault(0);
             ds = CSSDBLL.GetAppointmentDetailsByBookNo(Request["BookNo"],"");
