@@ -84,7 +84,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             htmlContent = htmlContent.Replace("[PatientName]", Server.HtmlEncode(Convert.ToString(ds.AsEnumerable().ElementAtOrDefault(0)["Patient Name"])));
             htmlContent = htmlContent.Replace("[CurDate]", System.DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
             htmlContent = htmlContent.Replace("[CurTime]", System.DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
-            htmlContent = htmlContent.Replace("[AppointmentDate]", new GenFunction().GetDateString(Convert.ToDateTime(ds.AsEnumerable().ElementAtOrDefault(0)["BOOK_DATE"]), "dd/MM/yyyy"));
+            htmlContent = htmlContent.Replace("[AppointmentDate]", _genfun.GetDateString(Convert.ToDateTime(ds.AsEnumerable().ElementAtOrDefault(0)["BOOK_DATE"]), "dd/MM/yyyy"));
             if (!dto.CentralHospital)
             {
                 htmlContent = htmlContent.Replace("[HospitalName]", Server.HtmlEncode(Strings.StrConv(dto.HospitalName, VbStrConv.ProperCase, 0)));
@@ -202,7 +202,7 @@ public class AppointmentSlip : System.Web.UI.Page, System.Web.SessionState.IRequ
             else
             {
                 
-                htmlContent = htmlContent.Replace("[RefDoctor]", Server.HtmlEncode(Convert.ToString("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Reference Doctor"])));
+                htmlContent = htmlContent.Replace("[RefDoctor]", Server.HtmlEncode("Dr. " + ds.AsEnumerable().ElementAtOrDefault(0)["Reference Doctor"]));
                 htmlContent = htmlContent.Replace("[Ref. Doctor]", "Ref. Doctor");
             }
 
